@@ -182,8 +182,9 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                         if (System.IO.File.Exists(tmpFilePath)) System.IO.File.Delete(tmpFilePath);
                         _strExtendedLogFile = tmpFilePath;
                         _bMissingstrExtendedLogFile = false;
-                        return;
+                        continue;
                     }
+                    _bMissingstrExtendedLogFile = false;
                     i++;
 
                 }

@@ -150,6 +150,10 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                     Console.WriteLine(strBuilder.ToString());
                     Environment.Exit(1);
                 }
+                else if (parseCmdLined.DisplayHelpMessage)
+                {
+                    ExtendedLog(Microsoft.BizTalk.Configuration.Properties.Resources.StrCommandLineHelp);
+                }
                 else
                 {
                     if (parseCmdLined.LogFileMissing)
@@ -534,7 +538,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
             {
                 using (FileStream fs = File.Open(extendedLogFile, FileMode.Append, FileAccess.Write, FileShare.Read))
                 {
-                    Byte[] logContent = Encoding.UTF8.GetBytes(string.Format(message, arg));
+                    Byte[] logContent = Encoding.UTF8.GetBytes(string.Format(message, arg) + Environment.NewLine);
                     fs.Write(logContent, 0, logContent.Length);
                 }
             }
