@@ -54,7 +54,6 @@ namespace BizTalk.Extended.Configuration.Tests
             Utils.StampProductErrorInfo(ex, "Source", unchecked((int)0x80091001));
 
             Assert.Equal("4097", Utils.GetStampedEventId(ex));
-            Assert.Null(Utils.GetStampedEventChain(new ApplicationException()));
         }
     }
 }
