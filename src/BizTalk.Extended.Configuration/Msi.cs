@@ -168,7 +168,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
             {
                 uint retVal = MsiEnumFeatures(productCode, index, lpfeatures, null);
 
-                if (retVal == (uint)Error.NO_MORE_ITEMS || retVal == (uint)Error.UNKNOWN_COMPONENT)
+                if (retVal == (uint)Error.NO_MORE_ITEMS || retVal == (uint)Error.UNKNOWN_PRODUCT)
                     break;
                 else if (retVal != (uint)Error.SUCCESS)
                     return null;

@@ -42,13 +42,17 @@ namespace BizTalk.Extended.Configuration.Tests
             Assert.Contains(where, log.Substring(at));
         }
 
-        [Fact]
-        public void LogFileHoldsTheCommandLineAndTheEngineLines()
+        [Theory]
+        [InlineData("config.xml")]
+        [InlineData("config{1}.xml")]
+        public void LogFileHoldsTheCommandLineAndTheEngineLines(string configFile)
         {
-            var run = new ExtendedConfiguration().Run("/S config.xml /L config.log");
+            var program = new ExtendedConfiguration();
+            File.WriteAllText(Path.Combine(program.Folder, configFile), ExtendedConfiguration.TwoFeatures);
+            var run = program.Run("/S " + configFile + " /L config.log");
 
             string log = run.Read("config.log");
-            Assert.Contains("Command line:  /S config.xml /L config.log", log);
+            Assert.Contains("Command line:  /S " + configFile + " /L config.log", log);
             Assert.Contains("BizTalk Runtime is configured", log);
             Assert.Contains("Business Activity Monitoring is not installed", log);
         }

@@ -152,7 +152,10 @@ namespace Microsoft.BizTalk.Configuration.ExceptionHandling
         {
             if (ex != null && ex.Data != null)
             {
-                ex.Data.Add(HelpLinkEvtChain, eventChain);
+                if (!ex.Data.Contains(HelpLinkEvtChain))
+                {
+                    ex.Data.Add(HelpLinkEvtChain, eventChain);
+                }
             }
         }
 

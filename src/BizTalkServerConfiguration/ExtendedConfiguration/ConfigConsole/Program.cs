@@ -432,6 +432,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                     ThreadStart thrSt = new ThreadStart(RunConfigMonitorThread);
                     Thread configMonitorThread = new Thread(thrSt);
                     configMonitorThread.Name = "SilentConfiguration";
+                    configMonitorThread.IsBackground = true;
                     configMonitorThread.Start();
 
                     // lock the module while we examine the condition for updating the UI
@@ -534,15 +535,16 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
         /// <param name="arg"></param>
         private static void ExtendedLog(string message, params object[] arg)
         {
+            string text = arg.Length > 0 ? string.Format(message, arg) : message;
             if (isExtendedLogFile)
             {
                 using (FileStream fs = File.Open(extendedLogFile, FileMode.Append, FileAccess.Write, FileShare.Read))
                 {
-                    Byte[] logContent = Encoding.UTF8.GetBytes(string.Format(message, arg) + Environment.NewLine);
+                    Byte[] logContent = Encoding.UTF8.GetBytes(text + Environment.NewLine);
                     fs.Write(logContent, 0, logContent.Length);
                 }
             }
-            Console.WriteLine(message, arg);
+            Console.WriteLine(text);
         }
 
 		/// <summary>
@@ -609,7 +611,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
 			foreach (Process process in localByName)
 			{
 				if (process.Id != currentprocess.Id &&
-                    typeof(Program).Assembly.Location.Replace("/", "\\") == currentprocess.MainModule.FileName)
+                    typeof(Program).Assembly.Location.Replace("/", "\\") == process.MainModule.FileName)
 					return true;
 			}
 			return false;
@@ -703,6 +705,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
             m_xmlValidationFailed = false;
             bool flag = false;
             TextReader xmlSchemaStringReader = null;
+            XmlTextReader textReader = null;
             ValidationEventHandler errorsHandler = new ValidationEventHandler(ShowSchemaValidationErrors);
 
             try
@@ -933,7 +936,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                 settings.ValidationType = ValidationType.Schema;
                 settings.ValidationEventHandler += errorsHandler;
                 // Create the XmlReader object.
-                XmlTextReader textReader = new XmlTextReader(strFilePath);
+                textReader = new XmlTextReader(strFilePath);
                 textReader.XmlResolver = null;
                 XmlReader reader = XmlReader.Create(textReader, settings);
                 // Parse the file.
@@ -974,6 +977,10 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                 if (xmlSchemaStringReader != null)
                 {
                     xmlSchemaStringReader.Dispose();
+                }
+                if (textReader != null)
+                {
+                    textReader.Close();
                 }
             }
             return flag;
