@@ -154,8 +154,8 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
             if (string.IsNullOrEmpty(feature))
                 throw new ArgumentNullException("feature");
 
-            INSTALL_STATE Error = MsiQueryFeatureState(product, feature);
-            return (Error == INSTALL_STATE.INSTALLSTATE_LOCAL);
+            INSTALL_STATE installState = MsiQueryFeatureState(product, feature);
+            return (installState == INSTALL_STATE.INSTALLSTATE_LOCAL);
         }
 
         public static string[] GetInstalledFeatures(string productCode)

@@ -21,7 +21,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
         private bool _bMissingLogFile;
         private bool _bMissingConfigXmlFile;
         private bool _bIncorrectParameterFound;
-        private bool _bMissingstrExtendedLogFile = true;
+        private bool _bMissingExtendedLogFile = true;
 
         internal string Arg
         {
@@ -85,7 +85,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
 
         internal bool ExtendedLogFileMissing
         {
-            get { return _bMissingstrExtendedLogFile; }
+            get { return _bMissingExtendedLogFile; }
         }
 
         internal ParseCmdLine()
@@ -181,10 +181,10 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                         string tmpFilePath = System.IO.Path.Combine(strCurrentFolder, "ExtendedConfiguration.log");
                         if (System.IO.File.Exists(tmpFilePath)) System.IO.File.Delete(tmpFilePath);
                         _strExtendedLogFile = tmpFilePath;
-                        _bMissingstrExtendedLogFile = false;
+                        _bMissingExtendedLogFile = false;
                         continue;
                     }
-                    _bMissingstrExtendedLogFile = false;
+                    _bMissingExtendedLogFile = false;
                     i++;
 
                 }

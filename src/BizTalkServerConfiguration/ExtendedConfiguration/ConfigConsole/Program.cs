@@ -129,34 +129,34 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                 }
 
                 // parse the command line
-                ParseCmdLine parseCmdLined = new ParseCmdLine();
-                parseCmdLined.Parse(args);
+                ParseCmdLine parseCmdLine = new ParseCmdLine();
+                parseCmdLine.Parse(args);
 
-                if (parseCmdLined.ExtendedLogFileMissing == false)
+                if (parseCmdLine.ExtendedLogFileMissing == false)
                 {
-                    extendedLogFile = parseCmdLined.ExtendedLogFile;
+                    extendedLogFile = parseCmdLine.ExtendedLogFile;
                     isExtendedLogFile = true;
                 }
 
                 // encounter incorrect parameter allocate
-                if (parseCmdLined.IncorrectParameterFound)
+                if (parseCmdLine.IncorrectParameterFound)
                 {
                     StringBuilder strBuilder = new StringBuilder();
                     strBuilder.Append(Microsoft.BizTalk.Configuration.Properties.Resources.StrInvalidCommandLineArg);
                     strBuilder.Append(" ");
-                    strBuilder.Append(parseCmdLined.Arg);
+                    strBuilder.Append(parseCmdLine.Arg);
                     strBuilder.Append("\n\n");
                     strBuilder.Append(Microsoft.BizTalk.Configuration.Properties.Resources.StrCommandLineHelp);
                     Console.WriteLine(strBuilder.ToString());
                     Environment.Exit(1);
                 }
-                else if (parseCmdLined.DisplayHelpMessage)
+                else if (parseCmdLine.DisplayHelpMessage)
                 {
                     ExtendedLog(Microsoft.BizTalk.Configuration.Properties.Resources.StrCommandLineHelp);
                 }
                 else
                 {
-                    if (parseCmdLined.LogFileMissing)
+                    if (parseCmdLine.LogFileMissing)
                     {
                         // user did not provide a log file name
                         DisplayCmdLineHelp();
@@ -164,13 +164,13 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                     }
                     else
                     {
-                        if ( parseCmdLined.NonDefaultLogFile && !ValidateLogFile(parseCmdLined.LogFile))
+                        if ( parseCmdLine.NonDefaultLogFile && !ValidateLogFile(parseCmdLine.LogFile))
                         {
                             returnCode = 1;
                         }
                         else
                         {
-                            if (parseCmdLined.PerformSilentConfigure && parseCmdLined.PerformSilentUnconfigure)
+                            if (parseCmdLine.PerformSilentConfigure && parseCmdLine.PerformSilentUnconfigure)
                             {
                                 // user specified LogFile, SilentConfigure and SilentUnconfigure
                                 DisplayCmdLineHelp();
@@ -178,15 +178,15 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                             }
                             else
                             {
-                                if (parseCmdLined.NonDefaultLogFile)
+                                if (parseCmdLine.NonDefaultLogFile)
                                 {
-                                    Log.setFileName(parseCmdLined.LogFile);
+                                    Log.setFileName(parseCmdLine.LogFile);
                                     logcmdlineInfo(args);
                                 }
 
                                 m_IsSilent = true;
 
-                                if (parseCmdLined.ConfigXmlFileMissing)
+                                if (parseCmdLine.ConfigXmlFileMissing)
                                 {
                                     // user did not provide a config file name
                                     DisplayCmdLineHelp();
@@ -199,7 +199,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                                     {
                                         logcmdlineInfo(args);
                                         int configureResult = 0;
-                                        configureResult = Configure(parseCmdLined.ConfigXmlFile);
+                                        configureResult = Configure(parseCmdLine.ConfigXmlFile);
                                         returnCode = configureResult;
                                     }                                       
                                     else
@@ -237,18 +237,18 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
             }
             catch (Exception ex)
             {
-                ApplicationException wrapEx1 = new ApplicationException(string.Format(CultureInfo.InvariantCulture, Microsoft.BizTalk.Configuration.Properties.Resources.StrExceptionGeneric, "Main"), ex);
-                Microsoft.BizTalk.Configuration.ExceptionHandling.Utils.StampProductErrorInfo(wrapEx1, typeof(Microsoft.BizTalk.Configuration.Properties.Resources), "StrExceptionGeneric");
+                ApplicationException wrapEx = new ApplicationException(string.Format(CultureInfo.InvariantCulture, Microsoft.BizTalk.Configuration.Properties.Resources.StrExceptionGeneric, "Main"), ex);
+                Microsoft.BizTalk.Configuration.ExceptionHandling.Utils.StampProductErrorInfo(wrapEx, typeof(Microsoft.BizTalk.Configuration.Properties.Resources), "StrExceptionGeneric");
                 // if running with the UI then show the problem in the UI itself
                 if (!m_IsSilent)
                 {
-                    ConfigNotification.ShowError(wrapEx1);
+                    ConfigNotification.ShowError(wrapEx);
                 }
                 else
                 {
-                    Microsoft.BizTalk.Configuration.Helper.LogError("Exception XML: " + Microsoft.BizTalk.Configuration.Helper.GetConfigExceptionXml(wrapEx1));
+                    Microsoft.BizTalk.Configuration.Helper.LogError("Exception XML: " + Microsoft.BizTalk.Configuration.Helper.GetConfigExceptionXml(wrapEx));
                 }
-                throw wrapEx1;
+                throw wrapEx;
             }
 
             return returnCode;
