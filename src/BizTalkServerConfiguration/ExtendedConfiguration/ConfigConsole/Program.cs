@@ -198,9 +198,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                                     if (IsAllowedToConfig())
                                     {
                                         logcmdlineInfo(args);
-                                        int configureResult = 0;
-                                        configureResult = Configure(parseCmdLine.ConfigXmlFile);
-                                        returnCode = configureResult;
+                                        returnCode = Configure(parseCmdLine.ConfigXmlFile);
                                     }                                       
                                     else
                                     {
@@ -230,9 +228,8 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                 }
                 throw wrapEx;
             }
-            catch (AbandonedMutexException ex)
+            catch (AbandonedMutexException)
             {
-                string traceLine = ex.Message;
                 returnCode = -1; 
             }
             catch (Exception ex)
@@ -692,7 +689,6 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
             msg = String.Format(CultureInfo.InvariantCulture, Microsoft.BizTalk.Configuration.Properties.Resources.StrErrorXMLValidation, args.Exception.Message, args.Exception.LineNumber);
 
             Microsoft.BizTalk.Configuration.Helper.LogError(msg);
-            ConfigMapper configMapper = ConfigMapper.get();
         }
 
         /// <summary>
