@@ -699,7 +699,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
         internal static bool ValidateImportingXML(string strFilePath)
         {
             m_xmlValidationFailed = false;
-            bool flag = false;
+            bool isValid = false;
             TextReader xmlSchemaStringReader = null;
             XmlTextReader textReader = null;
             ValidationEventHandler errorsHandler = new ValidationEventHandler(ShowSchemaValidationErrors);
@@ -943,7 +943,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                         return false;
                     }
                 }
-                flag = true;
+                isValid = true;
             }
             catch (System.Runtime.CompilerServices.RuntimeWrappedException)
             {
@@ -979,7 +979,7 @@ namespace Microsoft.BizTalk.ExtendedConfiguration
                     textReader.Close();
                 }
             }
-            return flag;
+            return isValid;
         }
         #endregion
 
